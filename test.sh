@@ -18,5 +18,7 @@ check "$page" 'fileExt: "*.jpg;*.gif;*.png"'
 page=$(curl -s "$url?FieldName=Photo&content=")
 check "$page" 'id="Photo"'
 check "$page" 'script: "UploadHandler.ashx", fileExt: "", sizeLimit: ""'
+page=$(curl -s "$url?FieldName=Photo&content=ftpID,MaxFileSize=10")
+check "$page" 'script: "UploadHandler.ashx", fileExt: "", sizeLimit: "10"'
 echo "$pass passed, $fail failed"
 [ "$fail" = 0 ]

@@ -21,6 +21,10 @@ public partial class Uploadify : System.Web.UI.Page
             string[] contents = content.Split(',');
             foreach (string m_content in contents)
             {
+                if (!m_content.Contains("="))
+                {
+                    continue;
+                }
                 if (m_content.ToLower().Contains("ftpid"))
                 {
                     ftp = "?content=" + m_content.Split('=')[1];
